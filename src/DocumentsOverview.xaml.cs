@@ -19,10 +19,14 @@ namespace DeepL.Views.DocumentTranslation
     public partial class DocumentsOverview : UserControl
     {
         /// <summary>
-        /// Collects every subscription made in the constructor. All of them are disposed together
-        /// in OnUnloaded.
+        /// Collects the subscriptions made in the constructor. They live as long as the control,
+        /// so that a control unloaded and loaded again still answers Loaded and Unloaded.
         /// </summary>
         private readonly CompositeDisposable compositeDisposable = new CompositeDisposable();
+        /// <summary>
+        /// Holds the shrink-mode subscription, made in OnLoaded and ended in OnUnloaded.
+        /// </summary>
+        private readonly CompositeDisposable loadedDisposable = new CompositeDisposable();
         private readonly DocumentGlossarySelectionPopup glossarySelectionPopup;
         private readonly IMainWindowStateViewModel mainWindowStateViewModel;
         /// <summary>
@@ -52,14 +56,6 @@ namespace DeepL.Views.DocumentTranslation
                 .Subscribe(_ => this.OnUnloaded())
                 .DisposeLaterBy(compositeDisposable);
 
-            // Moves the buttons again whenever the shrink flag changes, so the layout follows the
-            // window mode.
-            this
-                .mainWindowStateViewModel
-                .ObserveProperty(nameof(IMainWindowStateViewModel.IsShrinkMode))
-                .Subscribe(_ => this.UpdateButtonPlacements())
-                .DisposeLaterBy(this.compositeDisposable);
-
             // This is null while the control is not yet inside a window. In that case there is no
             // ContentRendered subscription, and placement relies on Loaded and shrink-mode
             // changes.
@@ -75,6 +71,14 @@ namespace DeepL.Views.DocumentTranslation
 
         private void OnLoaded()
         {
+            // Moves the buttons again whenever the shrink flag changes, so the layout follows the
+            // window mode.
+            this
+                .mainWindowStateViewModel
+                .ObserveProperty(nameof(IMainWindowStateViewModel.IsShrinkMode))
+                .Subscribe(_ => this.UpdateButtonPlacements())
+                .DisposeLaterBy(this.loadedDisposable);
+
             this.UpdateButtonPlacements();
         }
 
@@ -143,7 +147,7 @@ namespace DeepL.Views.DocumentTranslation
 
         private void OnUnloaded()
         {
-            this.compositeDisposable.Dispose();
+            this.loadedDisposable.Clear();
         }
 
         private void SmallGlossaryButton_OnLoaded(object sender, RoutedEventArgs e)

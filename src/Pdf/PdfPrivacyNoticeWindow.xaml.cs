@@ -41,11 +41,12 @@ namespace DeepL.Views.DocumentTranslation.Pdf
         {
             if (viewModel.IsLoggedIn)
             {
+                var confirmButton = (UIElement)sender;
                 try
                 {
-                    // The button is disabled while the save is in progress and re-enabled
-                    // afterwards whatever the result.
-                    ConfirmOnceButton.IsEnabled = false;
+                    // The clicked button and ConfirmOnceButton are disabled while the save is in
+                    // progress and re-enabled afterwards whatever the result.
+                    ConfirmOnceButton.IsEnabled = confirmButton.IsEnabled = false;
                     await viewModel.SavePdfFeatureAccountConsentAsync(saveCancel.Token);
                     Answer = PdfNoticeResponse.ConfirmedSaved;
                 }
@@ -63,7 +64,7 @@ namespace DeepL.Views.DocumentTranslation.Pdf
                 }
                 finally
                 {
-                    ConfirmOnceButton.IsEnabled = true;
+                    ConfirmOnceButton.IsEnabled = confirmButton.IsEnabled = true;
                 }
             }
             else

@@ -333,15 +333,23 @@ namespace DeepL.Views.DocumentTranslation.Glossary
                 selection.UpdateFilteredGlossaries();
 
                 // Also rebuilds when items are added to or removed from the bound collection, not
-                // only when the collection is replaced.
+                // only when the collection is replaced. The replaced collection is let go, and the
+                // weak subscription keeps no collection from holding the control alive.
+                if (e.OldValue is INotifyCollectionChanged oldCollection)
+                {
+                    CollectionChangedEventManager.RemoveHandler(oldCollection, selection.OnGlossariesCollectionChanged);
+                }
+
                 if (e.NewValue is INotifyCollectionChanged newCollection)
                 {
-                    newCollection.CollectionChanged += (_, __) =>
-                                                       {
-                                                           selection.UpdateFilteredGlossaries();
-                                                       };
+                    CollectionChangedEventManager.AddHandler(newCollection, selection.OnGlossariesCollectionChanged);
                 }
             }
+        }
+
+        private void OnGlossariesCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            UpdateFilteredGlossaries();
         }
 
         /// <summary>
@@ -355,8 +363,8 @@ namespace DeepL.Views.DocumentTranslation.Glossary
                 selection.UpdateFilteredGlossaries();
                 selection.UpdateCheckmarks();
 
-                // IsFiltered follows whichever of the two filters changed most recently.
-                selection.IsFiltered = !string.IsNullOrWhiteSpace(e.NewValue as string);
+                // IsFiltered holds while either of the two filters is set.
+                selection.IsFiltered = !string.IsNullOrWhiteSpace(selection.SourceLanguageFilter) || !string.IsNullOrWhiteSpace(selection.TargetLanguageFilter);
             }
         }
 
@@ -367,7 +375,7 @@ namespace DeepL.Views.DocumentTranslation.Glossary
                 selection.UpdateFilteredGlossaries();
                 selection.UpdateCheckmarks();
 
-                selection.IsFiltered = !string.IsNullOrWhiteSpace(e.NewValue as string);
+                selection.IsFiltered = !string.IsNullOrWhiteSpace(selection.SourceLanguageFilter) || !string.IsNullOrWhiteSpace(selection.TargetLanguageFilter);
             }
         }
 

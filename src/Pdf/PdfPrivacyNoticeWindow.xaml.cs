@@ -41,12 +41,11 @@ namespace DeepL.Views.DocumentTranslation.Pdf
         {
             if (viewModel.IsLoggedIn)
             {
-                var confirmButton = (UIElement)sender;
                 try
                 {
-                    // The clicked button and ConfirmOnceButton are disabled while the save is in
-                    // progress and re-enabled afterwards whatever the result.
-                    ConfirmOnceButton.IsEnabled = confirmButton.IsEnabled = false;
+                    // The confirm buttons are disabled while the save is in progress and re-enabled
+                    // afterwards whatever the result.
+                    ConfirmOnceButton.IsEnabled = ConfirmButton.IsEnabled = ConfirmSaveButton.IsEnabled = false;
                     await viewModel.SavePdfFeatureAccountConsentAsync(saveCancel.Token);
                     Answer = PdfNoticeResponse.ConfirmedSaved;
                 }
@@ -64,7 +63,7 @@ namespace DeepL.Views.DocumentTranslation.Pdf
                 }
                 finally
                 {
-                    ConfirmOnceButton.IsEnabled = confirmButton.IsEnabled = true;
+                    ConfirmOnceButton.IsEnabled = ConfirmButton.IsEnabled = ConfirmSaveButton.IsEnabled = true;
                 }
             }
             else

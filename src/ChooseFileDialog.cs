@@ -13,7 +13,7 @@ namespace DeepL.Views.DocumentTranslation
 
         public string[] ShowWithMultiSelection()
         {
-            var d = new Microsoft.Win32.OpenFileDialog
+            var openFileDialog = new Microsoft.Win32.OpenFileDialog
                     {
                         ValidateNames = true,
                         CheckFileExists = true,
@@ -24,7 +24,7 @@ namespace DeepL.Views.DocumentTranslation
                     };
 
             // Cancelling (false or null) returns an empty array, never null.
-            return d.ShowDialog() != true ? new string[0] : d.FileNames;
+            return openFileDialog.ShowDialog() != true ? new string[0] : openFileDialog.FileNames;
         }
 
         /// <summary>
